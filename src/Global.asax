@@ -1,0 +1,1 @@
+<%@ Application Inherits="CyneLia.WebApiApplication" Language="C#" %>
