@@ -6,7 +6,7 @@ namespace CyneLia.Tests
 {
     public class UsersTests
     {
-        private const string User = "{\"Email\":\"{0}@example.org\",\"Username\":\"{0}\",\"RegisteredDate\":\"2026-12-01T10:00:00\",\"IMEI\":\"356938035643809\"}";
+        internal const string User = "{\"Email\":\"{0}@example.org\",\"Username\":\"{0}\",\"RegisteredDate\":\"2026-12-01T10:00:00\",\"IMEI\":\"356938035643809\"}";
 
         [Fact]
         public void UsersAreAddedListedReadUpdatedAndDeleted()
