@@ -51,5 +51,11 @@ namespace CyneLia.Controllers
         {
             return StatusCode(repositry.DeleteLocation(id) ? HttpStatusCode.NoContent : HttpStatusCode.BadRequest);
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            ((System.IDisposable)repositry).Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

@@ -8,10 +8,16 @@ namespace CyneLia.Models
     /// <summary>
     /// Reads, updates, adds and deletes locations, with its own MyDatabaseEntities context.
     /// </summary>
-    public class LocationRepositry : ILocationRepositry
+    public class LocationRepositry : ILocationRepositry, IDisposable
     {
         //Entity framework is used to access and manage data 
         private MyDatabaseEntities entity = new MyDatabaseEntities();
+
+        //Releases the context
+        public void Dispose()
+        {
+            entity.Dispose();
+        }
 
         /// <summary>
         /// Gets all locations in database

@@ -16,10 +16,16 @@ namespace CyneLia.Models
     /// Each instance holds its own MyDatabaseEntities context for its whole lifetime, so entities
     /// loaded by one call stay tracked for later calls on the same instance.
     /// </summary>
-    public class PhoneProfilesRepositry : IPhoneProfilesRepositry
+    public class PhoneProfilesRepositry : IPhoneProfilesRepositry, IDisposable
     {
         //Entity framework is used to access and manage data 
         private MyDatabaseEntities entity = new MyDatabaseEntities();
+
+        //Releases the context
+        public void Dispose()
+        {
+            entity.Dispose();
+        }
 
         /// <summary>
         /// Gets all the phone profiles in database

@@ -17,10 +17,16 @@ namespace CyneLia.Models
     /// for the User objects and nessary fields. 
     /// 
     /// </summary>
-    public class UsersRepositry : IUsersRepositry
+    public class UsersRepositry : IUsersRepositry, IDisposable
     {
         //Entity framework is used to access and manage data 
         private MyDatabaseEntities entity = new MyDatabaseEntities();
+
+        //Releases the context
+        public void Dispose()
+        {
+            entity.Dispose();
+        }
 
         /// <summary>
         /// Gets all users in database
