@@ -13,8 +13,9 @@ namespace CyneLia.Tests
         {
             int ann = Api.Post("api/users", "UserID", User.Replace("{0}", "ann"));
             int bob = Api.Post("api/users", "UserID", User.Replace("{0}", "bob"));
-            Assert.Contains(ann, Api.Ids(Api.Get("api/users"), "UserID"));
-            Assert.Contains(bob, Api.Ids(Api.Get("api/users"), "UserID"));
+            int[] users = Api.Ids(Api.Get("api/users"), "UserID");
+            Assert.Contains(ann, users);
+            Assert.Contains(bob, users);
             Assert.Equal("ann", Api.Get("api/users/" + ann).GetProperty("Username").GetString());
 
             Api.Expect(HttpStatusCode.NoContent, HttpMethod.Put, "api/users/" + ann, User.Replace("{0}", "anna"));
